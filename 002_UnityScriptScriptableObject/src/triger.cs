@@ -1,0 +1,20 @@
+using UnityEngine;
+using System;
+
+[System.Serializable]
+public class triger : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		if (other.gameObject.tag == "sphere_tag")
+			UnityEngine.Debug.Log(("other.gameObject.name  =  " + other.GetComponent<Collider>().name));
+	}
+}
