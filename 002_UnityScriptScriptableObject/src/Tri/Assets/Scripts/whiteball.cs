@@ -32,6 +32,7 @@ public class whiteball : MonoBehaviour
 	public AudioClip border;
 	public AudioClip foul;
 	public AudioClip goodshoot;
+	public AudioClip ballCueCollision;
 	#endregion
 	/**
 	 * Some parameter to judge whether high light cueball.

@@ -17,6 +17,7 @@ public class Button_Click_Listener : MonoBehaviour {
 
 	
 	public virtual void Start (){
+		if(btn_type=="pause")
 		ispause=false;
 	}
 
@@ -127,6 +128,7 @@ AdsManager.SharedObject().ShowInterstitialAd();
 		else if(btn_type=="resume"){
 			Time.timeScale=1;
 			onpause_guiwindow.SetActiveRecursively(false);
+			ispause=false;
 		}
 		
 		else if(btn_type=="mainmenu"){
