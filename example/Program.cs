@@ -1,5 +1,5 @@
 // The Unity player's part, and no more: starts the game on the "MainMenu" scene, then reads typed commands,
-// one a line, until the input ends. Input commands apply to the next frame; the others act at once.
+// one a line, until the input ends. Input and events apply to the next frame; frames, platform and show act at once.
 using System;
 using System.Globalization;
 using UnityEngine;
@@ -51,23 +51,25 @@ public static class Program {
 			Host.Touches.Add(new Touch { position = new Vector2(Number(words[1]), Number(words[2])), phase = (TouchPhase)Enum.Parse(typeof(TouchPhase), words[3], true) });
 			break;
 		case "hover":
-			Named(rest).SendMessage("OnMouseEnter");
+			Next(Named(rest), "OnMouseEnter");
 			break;
 		case "leave":
-			Named(rest).SendMessage("OnMouseExit");
+			Next(Named(rest), "OnMouseExit");
 			break;
 		case "click":
-			Named(rest).SendMessage("OnMouseDown");
-			Named(rest).SendMessage("OnMouseUp");
+			Next(Named(rest), "OnMouseDown");
+			Next(Named(rest), "OnMouseUp");
 			break;
 		case "hit":
-			Host.Collide(Named("white"), Named(rest));
+			GameObject white = Named("white"), other = Named(rest);
+			Host.Events.Add(() => Host.Collide(white, other));
 			break;
 		case "trigger":
-			Host.Trigger(Named(words[1]), Named(words[2]));
+			GameObject mover = Named(words[1]), trigger = Named(words[2]);
+			Host.Events.Add(() => Host.Trigger(mover, trigger));
 			break;
 		case "send":
-			Named(words[1]).SendMessage(words[2], words.Length > 3 ? Argument(words[3]) : null);
+			Next(Named(words[1]), words[2], words.Length > 3 ? Argument(words[3]) : null);
 			break;
 		case "show":
 			Host.Print(Show(Named(rest)));
@@ -77,6 +79,8 @@ public static class Program {
 			break;
 		}
 	}
+
+	static void Next(GameObject o, string message, object value = null) { Host.Events.Add(() => o.SendMessage(message, value)); }
 
 	static GameObject Named(string name) {
 		GameObject o = Host.Named(name);

@@ -61,12 +61,12 @@ public class GameTests : Session {
 		Assert.Contains("animation: mainmenu plays mainmenuslide", printed);
 		Assert.Equal(0, Time.timeScale);
 		Assert.True(Active("pause dialog"));
-		Play("click pause");
+		Play("click pause", "frames 1");
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(Active("pause dialog"));
-		Play("click pause", "frames 1", "click resume");
+		Play("click pause", "frames 1", "click resume", "frames 1");
 		Assert.Equal(1, Time.timeScale);
-		Play("click pause");
+		Play("click pause", "frames 1");
 		Assert.Equal(0, Time.timeScale);
 	}
 
@@ -80,16 +80,16 @@ public class GameTests : Session {
 			Assert.Equal(1, Time.timeScale);
 			Assert.False(Active("pause dialog") || Active("game over"));
 		}
-		Play("click pause", "frames 1", "click mainmenu");
-		Assert.True(Active("splash"));
-		Assert.Contains("level: MainMenu", Play("frames 1"));
+		GameObject splash = Host.Named("splash");
+		Assert.Contains("level: MainMenu", Play("click pause", "frames 1", "click mainmenu", "frames 1"));
+		Assert.True(splash.active);
 	}
 
 	[Fact]
 	public void TopCameraButtonTogglesTheZoomAndSlides() {
 		StartGame("practice");
 		bool zoom = Button_Click_Listener.isZoom;
-		Assert.Contains("animation: camtop button plays camviewslide", Play("click camtop button"));
+		Assert.Contains("animation: camtop button plays camviewslide", Play("click camtop button", "frames 1"));
 		Assert.NotEqual(zoom, Button_Click_Listener.isZoom);
 		Transform top = Host.Named("camtop").transform;
 		Play("frames 50");
@@ -101,21 +101,21 @@ public class GameTests : Session {
 	[Fact]
 	public void ReusableBehavioursDoTheirPart() {
 		StartGame("practice");
-		Assert.Contains("ad: interstitial", Play("send GameOver GameOverShow"));
+		Assert.Contains("ad: interstitial", Play("send GameOver GameOverShow", "frames 1"));
 		Assert.True(Active("game over"));
-		Play("send GameOver GameOverHide");
+		Play("send GameOver GameOverHide", "frames 1");
 		Assert.False(Active("game over"));
-		Assert.Contains("sound: EndSound plays victory at 2", Play("send EndSound playSoundOfVictory true"));
-		Assert.Contains("sound: EndSound plays defeat at 2", Play("send EndSound playSoundOfVictory false"));
-		Play("send EndSound resetGame");
+		Assert.Contains("sound: EndSound plays victory at 2", Play("send EndSound playSoundOfVictory true", "frames 1"));
+		Assert.Contains("sound: EndSound plays defeat at 2", Play("send EndSound playSoundOfVictory false", "frames 1"));
+		Play("send EndSound resetGame", "frames 1");
 		Assert.False(Get<AudioSource>("EndSound").isPlaying);
-		Assert.Contains("sound: GameMusic stops", Play("send GameMusic GameMusicOff"));
-		Play("trigger 3 room");
+		Assert.Contains("sound: GameMusic stops", Play("send GameMusic GameMusicOff", "frames 1"));
+		Play("trigger 3 room", "frames 1");
 		Assert.Equal(-2, Get<Rigidbody>("3").velocity.y, 3);
-		Assert.Contains("log: other.gameObject.name  =  sphere", Play("trigger sphere triger"));
-		Assert.DoesNotContain("log:", Play("trigger 4 triger"));
+		Assert.Contains("log: other.gameObject.name  =  sphere", Play("trigger sphere triger", "frames 1"));
+		Assert.DoesNotContain("log:", Play("trigger 4 triger", "frames 1"));
 		Program.Start();
-		Assert.Contains("sound: Music plays main menu music", Play("send Music MainMenuMusicOn"));
+		Assert.Contains("sound: Music plays main menu music", Play("send Music MainMenuMusicOn", "frames 1"));
 	}
 
 	static float Distance(Vector3 a, Vector3 b) {

@@ -31,9 +31,9 @@ public class MenuTests : Session {
 
 	[Fact]
 	public void PracticeAndTwoPlayerLoadTheGameInTheirMode() {
-		Play("frames 1", "click 2player");
-		Assert.True(Active("splash"));
-		Assert.Contains("level: game", Play("frames 1"));
+		GameObject splash = Host.Named("splash");
+		Assert.Contains("level: game", Play("frames 1", "click 2player", "frames 1"));
+		Assert.True(splash.active);
 		Assert.False(Button_Click_Listener.is_Oneplayer);
 		Program.Start();
 		Play("frames 1", "click practice", "frames 1");
@@ -43,18 +43,18 @@ public class MenuTests : Session {
 
 	[Fact]
 	public void StorePagesFollowThePlatformAndArcadeDoesNothing() {
-		Assert.Contains("url: https://itunes.apple.com/us/app/angry-pool-3d/", Play("frames 1", "click rating"));
-		Assert.Contains("url: https://play.google.com/store/apps/details?id=com.example.angrypool", Play("platform android", "click rating"));
-		Assert.Contains("url: https://play.google.com/store/apps/developer?id=Example+Studio", Play("click more"));
+		Assert.Contains("url: https://itunes.apple.com/us/app/angry-pool-3d/", Play("frames 1", "click rating", "frames 1"));
+		Assert.Contains("url: https://play.google.com/store/apps/details?id=com.example.angrypool", Play("platform android", "click rating", "frames 1"));
+		Assert.Contains("url: https://play.google.com/store/apps/developer?id=Example+Studio", Play("click more", "frames 1"));
 		Assert.True(Active("splash"));
 		Assert.Equal("", Play("click arcade", "frames 1"));
 	}
 
 	[Fact]
 	public void ButtonsSwapTexturesOnMouseAndTouch() {
-		Play("frames 1", "hover practice");
+		Play("frames 1", "hover practice", "frames 1");
 		Assert.Equal("practice pressed", Texture("practice"));
-		Play("leave practice");
+		Play("leave practice", "frames 1");
 		Assert.Equal("practice", Texture("practice"));
 		Assert.Contains("sound: practice plays click", Play("touch 440 510 began", "frames 1"));
 		Assert.Equal("practice pressed", Texture("practice"));
@@ -65,28 +65,28 @@ public class MenuTests : Session {
 
 	[Fact]
 	public void CreditsCrossFadesTheMenuCamera() {
-		Assert.Contains("animation: menu camera cross-fades to Menu_camera_creditsRun", Play("frames 1", "click credits"));
+		Assert.Contains("animation: menu camera cross-fades to Menu_camera_creditsRun", Play("frames 1", "click credits", "frames 1"));
 	}
 
 	[Fact]
 	public void SoundSettingTurnsOffAndHoldsAtTheNextLaunch() {
 		Play("frames 1");
 		Assert.Equal(1, PlayerPrefs.GetInt("sound"));
-		Assert.Contains("sound: sound plays click at 0", Play("click sound"));
+		Assert.Contains("sound: sound plays click at 0", Play("click sound", "frames 1"));
 		Assert.Equal(0, AudioListener.volume);
 		Assert.Equal("sound off pressed", Texture("sound"));
 		Program.Start();
 		Play("frames 1");
 		Assert.Equal(0, AudioListener.volume);
 		Assert.Equal("sound off", Texture("sound"));
-		Play("click sound");
+		Play("click sound", "frames 1");
 		Assert.Equal(1, AudioListener.volume);
 		Assert.Equal(1, PlayerPrefs.GetInt("sound"));
 	}
 
 	[Fact]
 	public void OnMobileATouchTogglesTheSoundAndAClickDoesNot() {
-		Play("platform android", "frames 1", "click sound");
+		Play("platform android", "frames 1", "click sound", "frames 1");
 		Assert.Equal(1, AudioListener.volume);
 		Play("touch 950 30 began", "frames 1");
 		Assert.Equal(0, AudioListener.volume);
