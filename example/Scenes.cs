@@ -120,7 +120,7 @@ public static class Scenes {
 			button.onpause_guiwindow = dialog;
 			button.gameover_guiwindow = ball.gameover_guiwindow;
 			if (button.btn_type != "pause" && button.btn_type != "camtop")
-				button.transform.parent = dialog.transform;
+				button.transform.parent = (button.btn_type == "retry" ? ball.gameover_guiwindow : dialog).transform;
 		}
 		GameObject.Find("camtop button").AddComponent<Animation>();
 		GameObject.Find("mainmenu").AddComponent<Animation>();

@@ -71,15 +71,12 @@ public class GameTests : Session {
 	}
 
 	[Fact]
-	public void RetryRestartAndMainmenuLeaveTheGame() {
+	public void RestartAndMainmenuLeaveTheGame() {
 		StartGame("practice");
-		foreach (string button in new[] { "retry", "restart" }) {
-			Play("click pause", "frames 1", "click " + button);
-			Assert.Contains("level: game", Play("frames 1"));
-			Play("frames 1");
-			Assert.Equal(1, Time.timeScale);
-			Assert.False(Active("pause dialog") || Active("game over"));
-		}
+		Assert.Contains("level: game", Play("click pause", "frames 1", "click restart", "frames 1"));
+		Play("frames 1");
+		Assert.Equal(1, Time.timeScale);
+		Assert.False(Active("pause dialog") || Active("game over"));
 		GameObject splash = Host.Named("splash");
 		Assert.Contains("level: MainMenu", Play("click pause", "frames 1", "click mainmenu", "frames 1"));
 		Assert.True(splash.active);

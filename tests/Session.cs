@@ -33,6 +33,10 @@ public abstract class Session : IDisposable {
 		return Get<whiteball>("white");
 	}
 
+	protected static void Near(Vector3 expected, Vector3 actual) {
+		Assert.Equal(expected.ToString(), actual.ToString());
+	}
+
 	protected static T Get<T>(string name) where T : Component { return Host.Named(name).GetComponent<T>(); }
 	protected static bool Active(string name) { return Host.Named(name).active; }
 	protected static string Texture(string name) { return Get<GUITexture>(name).texture.name; }

@@ -113,6 +113,7 @@ public class whiteball : MonoBehaviour
 	#region FixedUpdateShoot
 	public void  FixedUpdateShoot (){
 		otherBalls.istriger=false;
+		checkhitballfirst=true;
 		Debug.Log("	changeplayer.istriger="+otherBalls.istriger);
 		isfoulsound=false;
 		isgoodshootsound=false;
@@ -157,6 +158,7 @@ public class whiteball : MonoBehaviour
 		      {
 				otherBalls.istriger=false;
 				iscollided=false;
+				checkhitballfirst=true;
 				enable=false;
 				lineRender.enabled = false;
 				CueObject.renderer.enabled=false;
@@ -502,6 +504,9 @@ public class whiteball : MonoBehaviour
 				transform.position =whitereset.position;	
 				ballinhand.active=true; 
 				foultexture.active=true; 
+				foreach (Touch touch in Input.touches)
+					if (touch.phase==TouchPhase.Ended)
+						touchondevice=false;
 				yield return null;
 			}
 			ballinhand.active=false;
@@ -566,6 +571,7 @@ public class whiteball : MonoBehaviour
 		cuehelp.localPosition=new Vector3(0, 0, 11.2F);
 		cuehelp.localEulerAngles =new Vector3(0, 270, 0);
 		enable = true;
+		menubtns.shootdeactive = true;
 	}
 	#endregion
 	
