@@ -66,7 +66,6 @@ public static class Scenes {
 		orbit.target = white.transform;
 		orbit.distance = 20;
 		orbit.level_guitexture = Gui("orbit pad", 0, 0, 600, 768);
-		orbit.cueadust = ball;
 		orbit.splash = splash;
 		ball.CameraTransform = cam.transform;
 		ball.currentposition = orbit;
@@ -106,7 +105,6 @@ public static class Scenes {
 		shoot.level_guitexture = shootButton;
 		shoot.level_tex2d = Pair("shoot");
 		shoot.whiteballforce = ball;
-		ball.button = shoot;
 
 		GameObject dialog = new GameObject("pause dialog");
 		ball.gameover_guiwindow = new GameObject("game over");
@@ -125,7 +123,6 @@ public static class Scenes {
 		GameObject.Find("camtop button").AddComponent<Animation>();
 		GameObject.Find("mainmenu").AddComponent<Animation>();
 		GameObject.Find("mainmenu").AddComponent<playAnimationPause>();
-		ball.button_click = buttons[0];
 		dialog.active = false;
 		ball.gameover_guiwindow.active = false;
 
