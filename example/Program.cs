@@ -100,7 +100,7 @@ public static class Program {
 	}
 
 	static string Show(GameObject o) {
-		string state = o.name + ": " + (o.active ? "active" : "hidden") + ", position " + o.transform.position;
+		string state = o.name + ": " + (o.active ? "active" : "hidden") + ", position " + o.transform.position + ", rotation " + o.transform.eulerAngles;
 		if (o.rigidbody)
 			state += ", velocity " + o.rigidbody.velocity;
 		if (o.renderer)

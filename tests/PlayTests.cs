@@ -11,8 +11,9 @@ public class PlayTests : Session {
 	[Fact]
 	public void AimStrengthAndFireStrikeTheWhiteBallAlongTheCue() {
 		StartGame("practice");
-		Play("send white Aim", "frames 1");
+		Play("mouse 200 0", "frames 1", "send white Aim", "frames 1");
 		Assert.True(Get<Renderer>("cue").enabled);
+		Assert.Equal(Host.Named("Main Camera").transform.eulerAngles.y, Host.Named("white").transform.eulerAngles.y, 3);
 		Play("click shoot", "click shoot", "click shoot", "frames 1");
 		Assert.Equal(0.34f, Host.Named("GUI_strbar").transform.localScale.y, 4);
 		Vector3 along = Host.Named("cue helper").transform.right;
@@ -117,6 +118,11 @@ public class PlayTests : Session {
 		Assert.Equal(7, otherBalls.counter1);
 		Shoot();
 		Assert.DoesNotContain("plays foul", Play("hit 8", "frames 1"));
+		Assert.False(whiteball.is_firstplayer);
+		Play("trigger 9 abyss", "trigger 10 abyss", "trigger 11 abyss", "trigger 12 abyss", "trigger 13 abyss", "trigger 14 abyss", "trigger 15 abyss", "frames 1");
+		Shoot();
+		Assert.DoesNotContain("plays foul", Play("hit 8", "frames 1"));
+		Assert.True(whiteball.is_firstplayer);
 	}
 
 	[Fact]

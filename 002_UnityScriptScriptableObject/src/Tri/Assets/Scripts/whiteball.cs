@@ -375,6 +375,7 @@ public class whiteball : MonoBehaviour
 				{
 					Debug.Log("8ball");
 					checkhitballfirst = false;
+					is_firstplayer = true;
 						if (otherBalls.counter2!=7)
 						{
 							if (!isgoodshootsound && !isfoulsound)
@@ -384,7 +385,6 @@ public class whiteball : MonoBehaviour
 								isgoodshootsound = true;
 								isfoulsound = true;						
 							}
-							is_firstplayer = true;
 							Debug.Log("player 2 foul"+is_firstplayer);
 							StartCoroutine(WhiteReset());
 						}
@@ -565,7 +565,7 @@ public class whiteball : MonoBehaviour
 		// currentposition will judge which position for you to shoot.
 		if (cueballhide)
 			currentposition.BallPositoin();
-		transform.eulerAngles=new Vector3(0, CameraTransform.rotation.y, 0);	
+		transform.eulerAngles=new Vector3(0, CameraTransform.eulerAngles.y, 0);	
 		CueObject.renderer.enabled = true;
 		cuehelp.renderer.enabled=true;
 		cuehelp.localPosition=new Vector3(0, 0, 11.2F);
