@@ -138,9 +138,8 @@ public class whiteball : MonoBehaviour
 		maxy = 0;
 		GameObject.Find("GUI_strbar").transform.localScale=new Vector3(0.04F , strpos,  1);
 		((GUITexture)GameObject.Find("GUI_strbar").GetComponent (typeof(GUITexture))).enabled=true;
-        float gui_place=0.534f;
         Vector3 strbarpos=GameObject.Find("GUI_strbar").transform.position;
-        strbarpos.y=gui_place;
+        strbarpos.y=0.534f;
         GameObject.Find("GUI_strbar").transform.position=strbarpos;
 		menubtns.shootdeactive=false;
 	}
@@ -151,10 +150,9 @@ public class whiteball : MonoBehaviour
 	#region FixedUpdate
 	public void  FixedUpdate (){
 	
-		bool w = true;
 		// Tells whether the operation is on mobile device or not.
 		if (!IsMobile()){
-		      if (Input.GetButtonDown ("Fire1")&&enable==w &&cuestr>0)
+		      if (Input.GetButtonDown ("Fire1")&&enable &&cuestr>0)
 		      {
 				otherBalls.istriger=false;
 				iscollided=false;
@@ -189,7 +187,6 @@ public class whiteball : MonoBehaviour
 	 */
 	#region OnCollisionEnter
 	public void OnCollisionEnter(Collision other) {
-		bool judgehit = true;
 		float hitpower = Mathf.Max(rigidbody.velocity.x, rigidbody.velocity.z);
 		if (other.gameObject.tag=="ball_solid"||other.gameObject.tag =="ball_strip"||other.gameObject.tag=="8ball")  audio.PlayOneShot (impact,hitpower*0.2F);
 		if (other.gameObject.name=="borders")  audio.PlayOneShot (border,hitpower*0.2F);
@@ -200,7 +197,7 @@ public class whiteball : MonoBehaviour
 			if (other.gameObject.tag=="ball_solid" ||other.gameObject.tag =="ball_strip" || other.gameObject.tag=="8ball")
 				iscollided=true;
 
-			if (!otherBalls.first_time_ball_inpocket && checkhitballfirst == judgehit){
+			if (!otherBalls.first_time_ball_inpocket && checkhitballfirst){
 				checkhitballfirst = false;
 				if (is_firstplayer)
 				{
@@ -219,7 +216,7 @@ public class whiteball : MonoBehaviour
 				// If is_firstplayer round contain the call_solid.
 			 	if (otherBalls.is_solid)
 			 	{				
-					if (other.gameObject.tag=="ball_solid" && checkhitballfirst == judgehit)
+					if (other.gameObject.tag=="ball_solid" && checkhitballfirst)
 					{
 						checkhitballfirst = false;
                         is_firstplayer = false;
@@ -227,7 +224,7 @@ public class whiteball : MonoBehaviour
                         Debug.Log("ball_solid");
                     }
                            
-					if (other.gameObject.tag=="ball_strip" && checkhitballfirst == judgehit)
+					if (other.gameObject.tag=="ball_strip" && checkhitballfirst)
 					{
                         Debug.Log("ball_strip");
 						checkhitballfirst = false;
@@ -244,7 +241,7 @@ public class whiteball : MonoBehaviour
 						StartCoroutine(WhiteReset());
 	
 					}
-					if (other.gameObject.tag=="8ball" && checkhitballfirst == judgehit)
+					if (other.gameObject.tag=="8ball" && checkhitballfirst)
 					{
                         Debug.Log("8ball");
 						checkhitballfirst = false;
@@ -264,7 +261,7 @@ public class whiteball : MonoBehaviour
 				}
 				else
 				{
-					if (other.gameObject.tag=="ball_solid" && checkhitballfirst == judgehit)
+					if (other.gameObject.tag=="ball_solid" && checkhitballfirst)
 					{
 						checkhitballfirst = false;
                         is_firstplayer = false;
@@ -279,7 +276,7 @@ public class whiteball : MonoBehaviour
 						StartCoroutine(WhiteReset());
 
 					}
-					if (other.gameObject.tag=="ball_strip" && checkhitballfirst == judgehit)
+					if (other.gameObject.tag=="ball_strip" && checkhitballfirst)
 					{
                         Debug.Log("ball_strip");
                         is_firstplayer = false;
@@ -287,7 +284,7 @@ public class whiteball : MonoBehaviour
 						Debug.Log("player 1 OK ball"+is_firstplayer);
 						
 					}
-					if (other.gameObject.tag=="8ball" && checkhitballfirst == judgehit)
+					if (other.gameObject.tag=="8ball" && checkhitballfirst)
 					{
 						Debug.Log("8ball");
 						checkhitballfirst = false;
@@ -308,14 +305,14 @@ public class whiteball : MonoBehaviour
 				}
 			}
 			else if (!otherBalls.is_solid){
-				if (other.gameObject.tag=="ball_solid" && checkhitballfirst == judgehit)
+				if (other.gameObject.tag=="ball_solid" && checkhitballfirst)
 				{
 					checkhitballfirst = false;
 					is_firstplayer = true;
 					Debug.Log("player 2 OK ball"+is_firstplayer);
 					Debug.Log("ball_solid");
 				}
-				if (other.gameObject.tag=="ball_strip" && checkhitballfirst == judgehit)
+				if (other.gameObject.tag=="ball_strip" && checkhitballfirst)
 				{
 					Debug.Log("ball_strip");
 					checkhitballfirst = false;
@@ -329,7 +326,7 @@ public class whiteball : MonoBehaviour
 					Debug.Log("player 2 foul"+is_firstplayer);
 					StartCoroutine(WhiteReset());
 				}
-				if (other.gameObject.tag=="8ball" && checkhitballfirst == judgehit)
+				if (other.gameObject.tag=="8ball" && checkhitballfirst)
 				{
 					Debug.Log("8ball");
 					checkhitballfirst = false;
@@ -350,7 +347,7 @@ public class whiteball : MonoBehaviour
 			}
 			else
 			{
-				if (other.gameObject.tag=="ball_solid" && checkhitballfirst == judgehit)
+				if (other.gameObject.tag=="ball_solid" && checkhitballfirst)
 				{
 					checkhitballfirst = false;
 					is_firstplayer = true;
@@ -364,14 +361,14 @@ public class whiteball : MonoBehaviour
 					Debug.Log("ball_solid");
 					StartCoroutine(WhiteReset());
 				}
-				if (other.gameObject.tag=="ball_strip" && checkhitballfirst == judgehit)
+				if (other.gameObject.tag=="ball_strip" && checkhitballfirst)
 				{
 					Debug.Log("ball_strip");
 					checkhitballfirst = false;
 					is_firstplayer = true;
 					Debug.Log("player 2 OK ball"+is_firstplayer);
 				}
-				if (other.gameObject.tag=="8ball" && checkhitballfirst == judgehit)
+				if (other.gameObject.tag=="8ball" && checkhitballfirst)
 				{
 					Debug.Log("8ball");
 					checkhitballfirst = false;
@@ -454,13 +451,9 @@ public class whiteball : MonoBehaviour
 				whitereset.position =whitereset.position+
 					new Vector3(Input.GetAxis("Mouse X"),0,
 					            Input.GetAxis("Mouse Y"));
-				float posx = Mathf.Clamp( whitereset.position.x,-11.6F,17);
 				Vector3 clamped = whitereset.position;
-				clamped.x =posx;
-				whitereset.position = clamped;
-				float posz = Mathf.Clamp( whitereset.position.z,-16.2F,-2.4F);
-				clamped = whitereset.position;
-				clamped.z = posz;
+				clamped.x = Mathf.Clamp( clamped.x,-11.6F,17);
+				clamped.z = Mathf.Clamp( clamped.z,-16.2F,-2.4F);
 				whitereset.position = clamped;
 				transform.position =whitereset.position;	
 				ballinhand.active=true; 
@@ -493,13 +486,9 @@ public class whiteball : MonoBehaviour
 				whitereset.position =whitereset.position+
 					new Vector3(Input.GetAxis("Mouse X"),0,
 					            Input.GetAxis("Mouse Y"));
-				float posx = Mathf.Clamp( whitereset.position.x,-11.6F,17);
 				Vector3 clamped = whitereset.position;
-				clamped.x =posx;
-				whitereset.position = clamped;
-				float posz = Mathf.Clamp( whitereset.position.z,-16.2F,-2.4F);
-				clamped = whitereset.position;
-				clamped.z = posz;
+				clamped.x = Mathf.Clamp( clamped.x,-11.6F,17);
+				clamped.z = Mathf.Clamp( clamped.z,-16.2F,-2.4F);
 				whitereset.position = clamped;
 				transform.position =whitereset.position;	
 				ballinhand.active=true; 
@@ -538,15 +527,11 @@ public class whiteball : MonoBehaviour
 		
 		Vector3 cuepos = CueObject.transform.localPosition;
 		cuepos.x = maxx;
-		CueObject.transform.localPosition = cuepos;
-		cuepos = CueObject.transform.localPosition;
 		cuepos.y = maxy;
 		CueObject.transform.localPosition = cuepos;
 		
 		Vector3 helppos = cuehelp.localPosition;
 		helppos.x = maxx;
-		cuehelp.localPosition = helppos;
-		helppos = cuehelp.localPosition;
 		helppos.y = maxy;
 		cuehelp.localPosition = helppos;
 		
@@ -618,13 +603,9 @@ public class whiteball : MonoBehaviour
 			xpos = xpos+0.038F;
 			GameObject.Find(i+"_icon").transform.localScale=new Vector3(0.04F , 0.055F, 1);
 			((GUITexture)GameObject.Find(i+"_icon").GetComponent (typeof(GUITexture))).enabled=true;
-			float guiscreensize_x = xpos;
 			Vector3 iconpos = GameObject.Find(i+"_icon").transform.position;
-			iconpos.x = guiscreensize_x;
-			GameObject.Find(i+"_icon").transform.position = iconpos;
-			float guiscreensize_y = 0.95F;
-			iconpos = GameObject.Find(i+"_icon").transform.position;
-			iconpos.y = guiscreensize_y;
+			iconpos.x = xpos;
+			iconpos.y = 0.95F;
 			GameObject.Find(i+"_icon").transform.position = iconpos;
 		}
 		yield return new WaitForSeconds (1);
@@ -646,9 +627,8 @@ public class whiteball : MonoBehaviour
 			CueObject.transform.Translate(-0.1F,0 ,0);
 			((GUITexture)GameObject.Find("GUI_strbar").GetComponent (typeof(GUITexture))).enabled=true;
 			GameObject.Find("GUI_strbar").transform.localScale=new Vector3(0.04F , strpos,  0);
-			float guiscreensize_y=GameObject.Find("GUI_strbar").transform.position.y-0.009F;
 			Vector3 strbarpos=GameObject.Find("GUI_strbar").transform.position;
-			strbarpos.y=guiscreensize_y;
+			strbarpos.y-=0.009F;
 			GameObject.Find("GUI_strbar").transform.position=strbarpos;
 		}	
 	}
@@ -675,11 +655,9 @@ public class whiteball : MonoBehaviour
 	public void GameOverShow ()
 	{
 		Time.timeScale=0.0F;
-		((GUITexture)GameObject.Find("pause").guiTexture).enabled =false;
+		GameObject.Find("pause").guiTexture.enabled =false;
 		gameover_guiwindow.SetActiveRecursively(true);
 		AdsManager.SharedObject().ShowInterstitialAd();
 	}
 	#endregion
-	public void  Main (){
-	}
 }
