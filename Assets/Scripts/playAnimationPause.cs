@@ -16,7 +16,7 @@ public class playAnimationPause : MonoBehaviour
 
 	public virtual void PlayAnimation()
 	{
-		UnityEngine.Debug.Log("play animation s");
+		Debug.Log("play animation s");
 		GetComponent<Animation>().Play("mainmenuslide");
 	}
 }

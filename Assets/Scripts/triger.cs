@@ -15,6 +15,6 @@ public class triger : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider other)
 	{
 		if (other.gameObject.tag == "sphere_tag")
-			UnityEngine.Debug.Log(("other.gameObject.name  =  " + other.GetComponent<Collider>().name));
+			Debug.Log("other.gameObject.name  =  " + other.name);
 	}
 }

@@ -137,9 +137,8 @@ public class MenuSound1 : MonoBehaviour {
 			
 			
 	public virtual void  OnMouseUp (){
-			var guitouch=true;	
 			if(!IsMobile()){
-						if (is_Sound_On==guitouch){
+						if (is_Sound_On){
 								is_Sound_On=false;
 								GameObject.Find("Music").SendMessage("StopMusic");
 								menuSound.texture=Sound_tex_off[1];
