@@ -549,7 +549,7 @@ public class whiteball : MonoBehaviour
 	public void  Aim (){
 		// currentposition will judge which position for you to shoot.
 		if (cueballhide)
-			currentposition.BallPositoin();
+			currentposition.BallPosition();
 		transform.eulerAngles=new Vector3(0, CameraTransform.eulerAngles.y, 0);	
 		CueObject.renderer.enabled = true;
 		cuehelp.renderer.enabled=true;
@@ -640,12 +640,12 @@ public class whiteball : MonoBehaviour
 
 	public bool IsMobile ()
 	{
-		bool sign = Application.platform ==RuntimePlatform.IPhonePlayer;
-		if (!sign)
+		bool mobile = Application.platform ==RuntimePlatform.IPhonePlayer;
+		if (!mobile)
 		{
-			sign = Application.platform ==RuntimePlatform.Android;
+			mobile = Application.platform ==RuntimePlatform.Android;
 		}
-		return sign;
+		return mobile;
 	}
 	#endregion
 	/**

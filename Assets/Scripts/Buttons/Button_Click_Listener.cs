@@ -154,9 +154,9 @@ AdsManager.SharedObject().ShowInterstitialAd();
 	
 	 
 	public virtual bool IsMobile (){
-		bool t= Application.platform==RuntimePlatform.Android;
-		if(!t){
-		t=Application.platform==RuntimePlatform.IPhonePlayer;}
-		return t;
+		bool mobile= Application.platform==RuntimePlatform.Android;
+		if(!mobile){
+		mobile=Application.platform==RuntimePlatform.IPhonePlayer;}
+		return mobile;
 	}
 }

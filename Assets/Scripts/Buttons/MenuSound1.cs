@@ -166,9 +166,9 @@ public class MenuSound1 : MonoBehaviour {
 		
 	
 	public virtual bool IsMobile (){
-		bool t= Application.platform==RuntimePlatform.Android;
-		if(!t){
-		t=Application.platform==RuntimePlatform.IPhonePlayer;}
-		return t;
+		bool mobile= Application.platform==RuntimePlatform.Android;
+		if(!mobile){
+		mobile=Application.platform==RuntimePlatform.IPhonePlayer;}
+		return mobile;
 	}
 }

@@ -43,7 +43,7 @@ public class MouseOrbit : MonoBehaviour {
 	}
 	
 	public virtual void Awake (){
-		BallPositoin();	
+		BallPosition();	
 	}
 	
 	
@@ -79,7 +79,7 @@ public class MouseOrbit : MonoBehaviour {
 				}
 	  		}	
 	  		if (!IsMobile())
-	  		BallPositoin();	
+	  		BallPosition();	
 		}
 	} 
 	
@@ -95,15 +95,15 @@ public class MouseOrbit : MonoBehaviour {
 	
 	
 	public virtual bool IsMobile (){
-		bool t= Application.platform==RuntimePlatform.Android;
-		if(!t){
-		t=Application.platform==RuntimePlatform.IPhonePlayer;}
-		return t;
+		bool mobile= Application.platform==RuntimePlatform.Android;
+		if(!mobile){
+		mobile=Application.platform==RuntimePlatform.IPhonePlayer;}
+		return mobile;
 	}	
 	
 	
 	
-	public virtual void BallPositoin (){
+	public virtual void BallPosition (){
 		x += Input.GetAxis("Mouse X") * xSpeed * 0.02f;
 		y -= Input.GetAxis("Mouse Y") * ySpeed * 0.02f;
 		
